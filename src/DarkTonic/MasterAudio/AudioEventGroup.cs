@@ -1,0 +1,7 @@
+namespace DarkTonic.MasterAudio {
+    /// <summary>
+    /// A group of audio events, as listed by an ICustomEventReceiver's GetAllEvents.
+    /// </summary>
+    public class AudioEventGroup {
+    }
+}
